@@ -65,7 +65,7 @@ namespace DISPLAY_CPS
         }
 
         //密码只能输入数字
-        private void tB_readwriPwd_KeyPress(object sender, KeyPressEventArgs e)
+        internal static void tB_readwriPwd_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key 8 is Backspace, kept so digits can still be erased.
             if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)

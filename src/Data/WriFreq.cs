@@ -2481,7 +2481,7 @@ namespace DISPLAY_CPS.Data
         /// The serial settings are fixed at 9600 baud, 8 data bits, no parity and one stop bit,
         /// with DTR and RTS raised. Any failure to open is reported as false, not thrown.
         /// </summary>
-        private bool ConfigComPort(String pName)
+        public bool ConfigComPort(String pName)
         {
             sp.PortName = pName;
             sp.BaudRate = 9600;

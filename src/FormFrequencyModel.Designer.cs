@@ -47,6 +47,8 @@ namespace DISPLAY_CPS
             this.cbB_SCANAdd = new System.Windows.Forms.ComboBox();
             this.label15 = new System.Windows.Forms.Label();
             this.cB_ScanAdd = new System.Windows.Forms.CheckBox();
+            this.btn_OK = new System.Windows.Forms.Button();
+            this.btn_Cancel = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -804,10 +806,24 @@ namespace DISPLAY_CPS
             this.cB_ScanAdd.UseVisualStyleBackColor = true;
             this.cB_ScanAdd.CheckedChanged += new System.EventHandler(this.cB_ScanAdd_CheckedChanged);
             // 
+            // btn_OK
+            // 
+            resources.ApplyResources(this.btn_OK, "btn_OK");
+            this.btn_OK.Name = "btn_OK";
+            this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
+            // 
+            // btn_Cancel
+            // 
+            resources.ApplyResources(this.btn_Cancel, "btn_Cancel");
+            this.btn_Cancel.Name = "btn_Cancel";
+            this.btn_Cancel.Click += new System.EventHandler(this.btn_Cancel_Click);
+            // 
             // FormFrequencyModel
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btn_OK);
+            this.Controls.Add(this.btn_Cancel);
             this.Controls.Add(this.cB_ScanAdd);
             this.Controls.Add(this.cbB_SCANAdd);
             this.Controls.Add(this.label15);
@@ -863,6 +879,8 @@ namespace DISPLAY_CPS
         private System.Windows.Forms.ComboBox cbB_SCANAdd;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.CheckBox cB_ScanAdd;
+        private System.Windows.Forms.Button btn_OK;
+        private System.Windows.Forms.Button btn_Cancel;
         public System.Windows.Forms.TextBox tB_TxFreq;
     }
 }

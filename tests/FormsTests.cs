@@ -85,5 +85,15 @@ namespace DISPLAY_CPS.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void FrequencyModeDialogListsEveryTone()
+        {
+            FormFrequencyModel form = new FormFrequencyModel(new DataApplication());
+            ComboBox tones = (ComboBox)form.Controls.Find("cbB_RxPDCode", true)[0];
+            Assert.Equal(261, tones.Items.Count);
+            Assert.Equal("Off", tones.Items[0]);
+            Assert.Equal("D754I", tones.Items[260]);
+        }
     }
 }

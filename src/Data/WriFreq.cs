@@ -63,7 +63,7 @@ namespace DISPLAY_CPS.Data
                                                                                              0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
                                                                                              0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
                                                                                              0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
-                                                                                             0xff, 0xff, 0xff};
+                                                                                             0xff, 0xff, 0xff, 0xff};
 
         //LS-530帧头数据
         private byte[] TabelHandShake1 = { 0x50, 0x52, 0x4F, 0x47, 0x52, 0x41, 0x4D, 0x23 };
@@ -862,12 +862,11 @@ namespace DISPLAY_CPS.Data
                                     explainSystemData4(radio);
                                     explainProgramPwd(radio);
                                     explainDTMFData1(radio);
-                                    // The 32 bytes at 0x1A40 go through the same decoders as the
-                                    // 0x1F00 block in readInfo1. This block is not among the
-                                    // addresses read above, so buf is all zeros here.
+                                    // The 32 bytes at 0x1F00, the last block read above, go
+                                    // through the same decoders as in readInfo1.
                                     for (int i = 0; i < 32; i++)
                                     {
-                                        buf[i] = radio[0x1a40 + i];
+                                        buf[i] = radio[0x1f00 + i];
                                     }
                                     explainInsertData(buf);
                                     explainRadioInfo(buf);
@@ -1201,8 +1200,9 @@ namespace DISPLAY_CPS.Data
             }
         }
         /// <summary>
-        /// Same byte order as caculateFreq, but the point goes after the second digit. For example,
-        /// 10000000 gives "10.000000". A one-digit value falls back to "000.000000".
+        /// Same byte order as caculateFreq. The count is zero-padded to nine digits and the point
+        /// goes after the third, the layout of DataFrequencyModel.ShiftFreq: 5000000 gives
+        /// "005.000000" and 10000000 gives "010.000000".
         /// </summary>
         private string caculateShiftFreq(byte[] dat)
         {
@@ -1217,7 +1217,7 @@ namespace DISPLAY_CPS.Data
                 string str;
                 try
                 {
-                    str = freqtmp.ToString().Insert(2, ".");
+                    str = freqtmp.ToString("D9").Insert(3, ".");
                 }
                 catch
                 {
@@ -1528,9 +1528,9 @@ namespace DISPLAY_CPS.Data
             bufForData.dataSysInfor.Autopoweroff = (data[17 + addr] & 0x18) >> 3;
             bufForData.dataSysInfor.CallTone = data[18 + addr] & 0x3;
             bufForData.dataSysInfor.RogerTone = (data[18 + addr] & 0xc) >> 2;
-            // The scramble setting is the high nibble of byte 18, less one. The subtraction binds
-            // before the mask, so 0x35 gives (0x34 & 0xF0) >> 4 = 3.
-            bufForData.dataSysInfor.ScraFreq = ((data[18 + addr] - 1 & 0xf0) >> 4);
+            // The scramble setting is the high nibble of byte 18, less one, so 0x35 gives 3 - 1 = 2
+            // whatever the call and roger tones in the low nibble.
+            bufForData.dataSysInfor.ScraFreq = ((data[18 + addr] & 0xf0) >> 4) - 1;
             bufForData.dataSysInfor.EmerCh = data[19 + addr];
             bufForData.dataSysInfor.Step = data[20 + addr];
             bufForData.dataSysInfor.WorkMode = (data[22 + addr] & 0x3);
@@ -2089,7 +2089,7 @@ namespace DISPLAY_CPS.Data
             buf[14 + addr] |= (byte)(appData.dataFreqModel.Pttidtype << 6);
             buf[12 + addr] |= (byte)(appData.dataFreqModel.Frequencyhopping);
             // The shift frequency goes through the same hertz conversion as RX and TX. When read
-            // back it is shown with the point after two digits.
+            // back it is shown with the point after three digits.
             byte[] byteshiftfreq = caculateFreqForTx(appData.dataFreqModel.ShiftFreq);
             buf[0x10 + addr] = byteshiftfreq[0];
             buf[0x11 + addr] = byteshiftfreq[1];

@@ -1,7 +1,8 @@
 // Stand-in for the radio, which these machines lack. It answers the commands of Data/WriFreq.cs on
 // standard input and output (socat joins them to a pseudo terminal): the handshake with the model
-// name, the key check, 32-byte block reads and writes on a memory image kept in a file, and the
-// two END commands.
+// name, the key check (a radio with no password at 0x1900 takes any key; one that holds a password
+// takes only that password or the fixed identity key), 32-byte block reads and writes on a memory
+// image kept in a file, and the two END commands.
 // Usage: RadioStandIn.exe MEMORY_FILE [MODEL]   (MODEL defaults to LS-T5R)
 using System;
 using System.IO;
@@ -73,7 +74,8 @@ namespace RadioStandIn
                 {
                     fixedKey &= payload[2 + i] == FixedKey[i];
                 }
-                Send(fixedKey || key == Printable(memory, PasswordAddress, 6) ? Ack : Nak);
+                string password = Printable(memory, PasswordAddress, 6);
+                Send(fixedKey || password == "" || key == password ? Ack : Nak);
             }
             else if (payload.Length == 5 && Encoding.ASCII.GetString(payload, 2, 3) == "END")
             {

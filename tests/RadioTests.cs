@@ -60,6 +60,9 @@ namespace DISPLAY_CPS.Tests
             data.dataSysInfor.Sql = 7;
             data.dataSysInfor.PowerDis1 = "HELLO";
             data.dataSysInfor.PF3Long = 2;
+            data.dataDtmf.IDWord = "808";
+            data.dataDtmf.SpeedSendDtmf = 2;
+            data.dataDtmf.Storage16 = "5551234";
             // The table rebuilds the channel bitmaps, as after Open.
             main.formChannelInfo.form_refresh(data);
 
@@ -81,6 +84,8 @@ namespace DISPLAY_CPS.Tests
             }
             Assert.Equal("", read.dataChannelInfor[1].RxFreq);
             Assert.Equal(0xF6, read.dataChannelScan.Channellist[0]);
+            // Channel 4 is left out of the scan list.
+            Assert.Equal(0xFE, read.dataChannelScan.Scanlist[0]);
 
             foreach (PropertyInfo property in typeof(DataFrequencyModel).GetProperties())
             {
@@ -97,6 +102,10 @@ namespace DISPLAY_CPS.Tests
             foreach (PropertyInfo property in typeof(DataSystemInfo).GetProperties())
             {
                 Assert.Equal(property.GetValue(data.dataSysInfor), property.GetValue(read.dataSysInfor));
+            }
+            foreach (PropertyInfo property in typeof(DataDTMF).GetProperties())
+            {
+                Assert.Equal(property.GetValue(data.dataDtmf), property.GetValue(read.dataDtmf));
             }
 
             // The program takes the values read: the table shows them.

@@ -311,6 +311,7 @@ namespace DISPLAY_CPS.Data
             // Values are first parsed into a scratch structure, and dat is only changed after the
             // whole file has parsed. Any exception leaves dat untouched and returns false.
             DataApplication theTD = new DataApplication();
+            XmlReader xr = null;
             try
             {
                 // This counts the channel elements seen so far. Each one fills the next slot, so
@@ -320,7 +321,7 @@ namespace DISPLAY_CPS.Data
                 // element.
                 bool theComanyIsAT = false;
 
-                XmlReader xr = XmlReader.Create(path);
+                xr = XmlReader.Create(path);
 
                 // The switch looks at every node, including end elements and whitespace. Only the
                 // case names below do any work.
@@ -464,12 +465,11 @@ namespace DISPLAY_CPS.Data
                     }
                 }
 
-                // The reader is closed only on this path. The copy below runs after the file
-                // handle is released.
+                // The copy below runs after the file handle is released.
                 xr.Close();
 
-                // If the company tag was never seen, dat is left unchanged but the method still
-                // returns true.
+                // If the company tag was never seen, dat is left unchanged and the method returns
+                // false.
                 if (theComanyIsAT)
                 {
                     //机器信息
@@ -591,13 +591,17 @@ namespace DISPLAY_CPS.Data
                     dat.dataDtmf.Storage16 = theTD.dataDtmf.Storage16;
 
                 }
-                // True means parsing succeeded. It does not mean the tag matched and the data was
-                // applied.
-                return true;
+                // True means parsing succeeded, the tag matched and the data was applied.
+                return theComanyIsAT;
             }
             catch
             {
-                // Any parse, index or file error ends up here, and dat is not modified.
+                // Any parse, index or file error ends up here, and dat is not modified. The reader
+                // is closed so the file is not kept open.
+                if (xr != null)
+                {
+                    xr.Close();
+                }
                 return false;
             }
         }

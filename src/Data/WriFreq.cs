@@ -192,6 +192,11 @@ namespace DISPLAY_CPS.Data
             {
                 return RESULT_STATE.ILLEGAL_DATA;
             }
+            finally
+            {
+                // The retry timer stops with the transfer; handShake starts it again.
+                timer.Stop();
+            }
         }
 
         /// <summary>
@@ -230,6 +235,11 @@ namespace DISPLAY_CPS.Data
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                // The retry timer stops with the transfer; handShake starts it again.
+                timer.Stop();
             }
         }
 
@@ -432,9 +442,9 @@ namespace DISPLAY_CPS.Data
                             byte[] radioInfo = new byte[6];
                             bool ret = false;
                             //获取设备信息
-                            for (int i = handshake_cmd_len + 3; i < 9; i++)
+                            for (int i = handshake_cmd_len + 3; i < handshake_cmd_len + 9; i++)
                             {
-                                radioInfo[i - 3] = bufForReceiveData[i + 8];//每条命令长度不同导致返回的数据位数不同！这里是MM-ReadID
+                                radioInfo[i - handshake_cmd_len - 3] = bufForReceiveData[i + 8];//每条命令长度不同导致返回的数据位数不同！这里是MM-ReadID
                             }
                             explainRadioVersion(radioInfo);
                             // DoIt1 sets radioinfo1 = 1 and sends the key commands exactly as
@@ -690,7 +700,7 @@ namespace DISPLAY_CPS.Data
                                 // After the first block addr is 0x1DE0, so one more block is read.
                                 // After the second (0x1DE0 to 0x1DFF), addr is 0x1E00 and decoding
                                 // starts.
-                                if (addr < 0x1de0)
+                                if (addr < 0x1e00)
                                 {
                                     state = STATE.STATE_READ11;
                                 }
@@ -729,11 +739,11 @@ namespace DISPLAY_CPS.Data
                                             }
                                         }
                                     }
-                                    // Progress step for each block, with 5 extra blocks beyond the
-                                    // channels. For example, 15 used channels gives 100 / 20 = 5
+                                    // Progress step for each block, with 12 extra blocks beyond the
+                                    // channels. For example, 13 used channels gives 100 / 25 = 4
                                     // per block. Integer division means the total usually stays
-                                    // below 100, and more than 95 channels gives a step of 0.
-                                    percent = (ushort)(100 / (availCh + 5));
+                                    // below 100, and more than 88 channels gives a step of 0.
+                                    percent = (ushort)(100 / (availCh + 12));
                                     // The first READ1 still sends read_cmd as initialised, address
                                     // 0x0000, before the chstate list is followed. So channel 0's
                                     // record is always read.
@@ -771,9 +781,9 @@ namespace DISPLAY_CPS.Data
                                     totel += percent;
                                         // Block order: used channel records in bitmap order, then
                                         // the next eepAddrNext of 0x18E0 once all are done, then
-                                        // consecutive blocks up to 0x1960, then one jump to
-                                        // 0x1F00. The addr < 0x1F20 test ends the loop after the
-                                        // 0x1F00 block.
+                                        // consecutive blocks up to 0x1A20 (system settings and the
+                                        // DTMF area), then one jump to 0x1F00. The addr < 0x1F20
+                                        // test ends the loop after the 0x1F00 block.
                                         if (addr < 0x18c0)          //修改信道参数
                                         {
                                             if (fenduan < availCh)
@@ -788,13 +798,13 @@ namespace DISPLAY_CPS.Data
                                                 eepAddrNext = 0x18e0;
                                             }
                                         }
-                                        else if ((addr >= 0x18c0) && (addr < 0x1960))
+                                        else if ((addr >= 0x18c0) && (addr < 0x1a40))
                                         {
                                             // Here j is always 32, so this steps to the next
                                             // consecutive block.
                                             eepAddrNext += j;
                                         }
-                                        else if (addr == 0x1960)
+                                        else if (addr == 0x1a40)
                                         {
                                             eepAddrNext = 0x1f00;
                                         }
@@ -1011,8 +1021,8 @@ namespace DISPLAY_CPS.Data
 
         /// <summary>
         /// Writes the memory image from FormProgressBar.write_buffer1 in blocks of 32 bytes. It
-        /// visits only the used channel records, 0x18E0 to 0x1960, and the two bitmap blocks at
-        /// 0x1DC0 and 0x1DE0.
+        /// visits only the used channel records, 0x18E0 to 0x1A20 (system settings and the DTMF
+        /// area), and the two bitmap blocks at 0x1DC0 and 0x1DE0.
         /// </summary>
         private bool writeInfo()
         {
@@ -1049,9 +1059,9 @@ namespace DISPLAY_CPS.Data
                     }
                 }
             }
-            // Progress step for each block, with 6 extra blocks after the channels, since this
+            // Progress step for each block, with 12 extra blocks after the channels, since this
             // path also writes 0x1DC0 and 0x1DE0.
-            percent = (ushort)(100 / (availCh + 6));//进度条长度
+            percent = (ushort)(100 / (availCh + 12));//进度条长度
             
             while (flagTransmitting)
             {
@@ -1101,11 +1111,11 @@ namespace DISPLAY_CPS.Data
                                                 eepAddr = 0x18e0;
                                             }
                                         }
-                                        else if ((eepAddr >= 0x18c0) && (eepAddr < 0x1960))
+                                        else if ((eepAddr >= 0x18c0) && (eepAddr < 0x1a20))
                                         {
                                             eepAddr += 32;
                                         }
-                                        else if (eepAddr == 0x1960)
+                                        else if (eepAddr == 0x1a20)
                                         {
                                             eepAddr = 0x1dc0;
                                         }
@@ -2529,14 +2539,17 @@ namespace DISPLAY_CPS.Data
                         // been tried, transmitting stops and handShake returns FAIL.
                         if (pIdx < port.Length)
                         {
-                            // A port that fails to open is not retried. flagRetry stays true, so
-                            // the worker loop sits idle until the next tick lowers timesForRetry
-                            // below zero. After that it never reaches zero again.
+                            // A port that fails to open, for example because it is busy, ends
+                            // the transfer as when every name has been tried.
                             if (ConfigComPort(port[pIdx++]))
                             {
                                 timesForRetry = 5;
                                 flagRetry = false;
                                 state = STATE.STATE_HANDSHAKE1;
+                            }
+                            else
+                            {
+                                flagTransmitting = false;
                             }
                         }
                         else

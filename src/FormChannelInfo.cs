@@ -626,9 +626,8 @@ namespace DISPLAY_CPS
                         #region 静噪控制
 
                         // Squelch index 1 needs a receive tone, and index 2 needs signalling.
-                        // Indexes 3 and 4 are both refused unless there is a receive tone and
-                        // signalling as well. A refused choice restores the cell from the stored
-                        // SqueryMode.
+                        // Index 3 needs a receive tone or signalling, and index 4 both. A refused
+                        // choice restores the cell from the stored SqueryMode.
                         int index5 = Col_SQMode.Items.IndexOf(dGV.CurrentCell.Value);
                         switch (index5)
                         {
@@ -673,7 +672,7 @@ namespace DISPLAY_CPS
                             case 3:
                                 int index7 = channelInforData[rowIndex].OptSignal;
                                 string s5 = channelInforData[rowIndex].RxCtsDcs;
-                                if (index7 == 0 || s5 == "OFF" || s5 == "Off")
+                                if (index7 == 0 && (s5 == "OFF" || s5 == "Off"))
                                 {
                                     if (lang == "Chinese")
                                     {
@@ -956,6 +955,14 @@ namespace DISPLAY_CPS
                     {
                         dGV.Rows[i].Cells[7].Value = Col_ScanAdd.Items[channelInforData[i].ScanAdd].ToString();
                     }
+                    if (channelInforData[i].AutoScan <= 1)
+                    {
+                        dGV.Rows[i].Cells[8].Value = Col_AutoScan.Items[channelInforData[i].AutoScan].ToString();
+                    }
+                    if (channelInforData[i].OptSignal <= 1)
+                    {
+                        dGV.Rows[i].Cells[9].Value = Col_Signal.Items[channelInforData[i].OptSignal].ToString();
+                    }
                     if (channelInforData[i].PttID <= 3)
                     {
                         dGV.Rows[i].Cells[10].Value = Col_PTTID.Items[channelInforData[i].PttID].ToString();
@@ -964,9 +971,17 @@ namespace DISPLAY_CPS
                     {
                         dGV.Rows[i].Cells[11].Value = Col_Cepstrum.Items[channelInforData[i].Cepstrum].ToString();
                     }
+                    if (channelInforData[i].EscapeNet <= 1)
+                    {
+                        dGV.Rows[i].Cells[12].Value = Col_EscapeNet.Items[channelInforData[i].EscapeNet].ToString();
+                    }
                     if (channelInforData[i].BusyLock <= 2)
                     {
                         dGV.Rows[i].Cells[13].Value = Col_BusyLock.Items[channelInforData[i].BusyLock].ToString();
+                    }
+                    if (channelInforData[i].SqueryMode <= 4)
+                    {
+                        dGV.Rows[i].Cells[14].Value = Col_SQMode.Items[channelInforData[i].SqueryMode].ToString();
                     }
                     if (channelInforData[i].Compandor <= 1)
                     {
@@ -975,6 +990,10 @@ namespace DISPLAY_CPS
                     if (channelInforData[i].Scramble <= 1)
                     {
                         dGV.Rows[i].Cells[16].Value = Col_Scram.Items[channelInforData[i].Scramble].ToString();
+                    }
+                    if (channelInforData[i].AutoCall <= 7)
+                    {
+                        dGV.Rows[i].Cells[17].Value = Col_AutoCall.Items[channelInforData[i].AutoCall].ToString();
                     }
                     if (channelInforData[i].JmpFreq <= 1)
                     {
@@ -1297,8 +1316,13 @@ namespace DISPLAY_CPS
         private void dGV_MouseLeave(object sender, EventArgs e)
         {
             // LoadData runs first because it resets ScanAdd to 0 on unused rows and fills in
-            // default names. The maps below are then built from that settled data.
-            LoadData(channelInforData);
+            // default names. The maps below are then built from that settled data. While a cell is
+            // being edited (the pointer then leaves the grid for the edit box) LoadData is skipped,
+            // so the text being typed is not overwritten.
+            if (!dGV.IsCurrentCellInEditMode)
+            {
+                LoadData(channelInforData);
+            }
 
             #region 添加和扫描信道列表
             int i_bit = 0;

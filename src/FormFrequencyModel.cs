@@ -480,8 +480,8 @@ namespace DISPLAY_CPS
                          }
                      }
                  }
-                 // Transmit frequency is refreshed here from the stored receive value, before this
-                 // handler rewrites the text.
+                 // Transmit frequency is refreshed here from the stored receive value, and again at
+                 // the end once this handler has rewritten the text.
                  tB_TxFreq.Text = txFreqdata();
                  fitTag = true;
              }
@@ -539,7 +539,7 @@ namespace DISPLAY_CPS
                      }
 
                      //按5/6.25频点限制
-                     double theF = double.Parse(temp) * 100000;
+                     double theF = Math.Round(double.Parse(temp) * 100000);
                      if (theF % 625 != 0 && theF % 500 != 0)
                      {
                          short num1 = (short)(theF % 625);
@@ -575,6 +575,8 @@ namespace DISPLAY_CPS
                      tB_RxFreq.Text = temp;
                  }
              }
+             // The transmit frequency follows the receive text as rewritten above.
+             tB_TxFreq.Text = txFreqdata();
          }
          /// <summary>
          /// Copies every bound field into the live data; only OK calls this.
@@ -599,8 +601,9 @@ namespace DISPLAY_CPS
          }
 
          /// <summary>
-         /// Same steps as the receive field, but the limits are 0 to 80 MHz and the first padding
-         /// puts the point at index 2. Example: "10" becomes "10.000000".
+         /// Same steps as the receive field, but the limits are 0 to 80 MHz and the padding puts
+         /// the point after the whole megahertz. Example: "5" becomes "5.0000000" and "10" becomes
+         /// "10.000000".
          /// </summary>
          private void tB_ShiftFreq_Leave(object sender, EventArgs e)
          {
@@ -680,7 +683,7 @@ namespace DISPLAY_CPS
                  {
                      for (int theLength = temp.Length; theLength < 9; theLength++)
                      {
-                         if (theLength == 2)
+                         if (!temp.Contains("."))
                          {
                              temp = temp.Insert(theLength, ".");
                          }
@@ -692,7 +695,7 @@ namespace DISPLAY_CPS
                  }
 
                  //按5/6.25频点限制
-                 double theF = double.Parse(temp) * 100000;
+                 double theF = Math.Round(double.Parse(temp) * 100000);
                  if (theF % 625 != 0 && theF % 500 != 0)
                  {
                      short num1 = (short)(theF % 625);
@@ -710,7 +713,7 @@ namespace DISPLAY_CPS
                      temp = theF.ToString();
                      for (int theLength = temp.Length; theLength < 9; theLength++)
                      {
-                         if (theLength == 3)
+                         if (!temp.Contains("."))
                          {
                              temp = temp.Insert(theLength, ".");
                          }

@@ -1,6 +1,8 @@
 using DISPLAY_CPS;
 using DISPLAY_CPS.Data;
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,6 +34,8 @@ namespace DISPLAY_CPS.Tests
             Assert.Equal("D754I", rows[2].Cells[4].Value);
             Assert.Equal("RPT", rows[2].Cells[19].Value);
             Assert.Equal("", rows[1].Cells[1].Value);
+            Assert.Equal("无", rows[0].Cells[14].Value);
+            Assert.Equal("1", rows[0].Cells[17].Value);
             // The table rebuilds the channel bitmap from the opened channels (0 and 2 in use), so a
             // following Write sends them.
             Assert.Equal(0xFA, opened.data.dataChannelScan.Channellist[0]);
@@ -87,13 +91,38 @@ namespace DISPLAY_CPS.Tests
         }
 
         [Fact]
-        public void FrequencyModeDialogListsEveryTone()
+        public void FrequencyModeDialogListsEveryToneAndDerivesTheTransmitFrequency()
         {
-            FormFrequencyModel form = new FormFrequencyModel(new DataApplication());
+            DataApplication data = new DataApplication();
+            data.dataFreqModel.Shift = 1;
+            FormFrequencyModel form = new FormFrequencyModel(data);
             ComboBox tones = (ComboBox)form.Controls.Find("cbB_RxPDCode", true)[0];
             Assert.Equal(261, tones.Items.Count);
             Assert.Equal("Off", tones.Items[0]);
             Assert.Equal("D754I", tones.Items[260]);
+
+            Control rx = form.Controls.Find("tB_RxFreq", true)[0];
+            Control offset = form.Controls.Find("tB_ShiftFreq", true)[0];
+            Control tx = form.Controls.Find("tB_TxFreq", true)[0];
+            leave(rx, "435");
+            leave(offset, "5");
+            Assert.Equal(5, double.Parse(offset.Text));
+            Assert.Equal("440.000000", tx.Text);
+            // Off the channel grid: the offset and the receive frequency are snapped down.
+            leave(offset, "10.003");
+            Assert.Equal(10, double.Parse(offset.Text));
+            leave(rx, "435.0031");
+            Assert.Equal("435.00000", rx.Text);
+            Assert.Equal("445.000000", tx.Text);
+        }
+
+        /// <summary>
+        /// Types the text into the field and leaves it, as the user does with Tab.
+        /// </summary>
+        private static void leave(Control field, string text)
+        {
+            field.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
         }
     }
 }

@@ -9,16 +9,16 @@ namespace DISPLAY_CPS
     public partial class FormFrequencyModel : Form
     {
         /// <summary>
-        /// Working copy bound to the controls; it reaches systemInfoDat only through saveData when
+        /// Working copy bound to the controls; it reaches freqModelDat only through saveData when
         /// OK is pressed.
         /// </summary>
         Data.DataFrequencyModel bufForDat = new Data.DataFrequencyModel();
 
         /// <summary>
-        /// Live channel data; the change handlers below write into it straight away, apart from the
-        /// bound buffer.
+        /// Live frequency-mode data; the change handlers below write into it straight away, apart
+        /// from the bound buffer.
         /// </summary>
-        Data.DataFrequencyModel systemInfoDat = null;
+        Data.DataFrequencyModel freqModelDat = null;
         Data.DataRadioInfo radioInfoDat = null;
 
         string lang = "Chinese";
@@ -45,7 +45,7 @@ namespace DISPLAY_CPS
         public FormFrequencyModel(DataApplication data)
         {
             InitializeComponent();
-            systemInfoDat = data.dataFreqModel;
+            freqModelDat = data.dataFreqModel;
             radioInfoDat = data.dataRadioInfo;
             loadData();
             bingDingTheControls();  //控件数据邦定
@@ -108,82 +108,82 @@ namespace DISPLAY_CPS
 
         /// <summary>
         /// Out-of-range stored values are reset before display, and the reset is also written back
-        /// into systemInfoDat, so opening the dialog alters the source even if Cancel is pressed.
+        /// into freqModelDat, so opening the dialog alters the source even if Cancel is pressed.
         /// </summary>
         private void loadData()
         {
-            bufForDat.RxFreq = systemInfoDat.RxFreq;              //接收频率
-            bufForDat.TxFreq = systemInfoDat.TxFreq;                //发射频率
-            bufForDat.RxCtsDcs = systemInfoDat.RxCtsDcs;                //接收亚音
-            bufForDat.TxCtsDcs = systemInfoDat.TxCtsDcs;                      //发射亚音
+            bufForDat.RxFreq = freqModelDat.RxFreq;              //接收频率
+            bufForDat.TxFreq = freqModelDat.TxFreq;                //发射频率
+            bufForDat.RxCtsDcs = freqModelDat.RxCtsDcs;                //接收亚音
+            bufForDat.TxCtsDcs = freqModelDat.TxCtsDcs;                      //发射亚音
                     
             // Flags above 1 are treated as off, since a check box holds only two states.
-            if (systemInfoDat.Frequencyhopping > 1)
+            if (freqModelDat.Frequencyhopping > 1)
             {
-                systemInfoDat.Frequencyhopping = 0;
+                freqModelDat.Frequencyhopping = 0;
             }
-            bufForDat.Frequencyhopping = systemInfoDat.Frequencyhopping;//跳频
+            bufForDat.Frequencyhopping = freqModelDat.Frequencyhopping;//跳频
                     
-            if (systemInfoDat.Compandor > 1)
+            if (freqModelDat.Compandor > 1)
             {
-                systemInfoDat.Compandor = 0;
+                freqModelDat.Compandor = 0;
             }
-            bufForDat.Compandor = systemInfoDat.Compandor;          //压扩
+            bufForDat.Compandor = freqModelDat.Compandor;          //压扩
                     
-            if (systemInfoDat.Scramble > 1)
+            if (freqModelDat.Scramble > 1)
             {
-                systemInfoDat.Scramble = 0;
+                freqModelDat.Scramble = 0;
             }
-            bufForDat.Scramble = systemInfoDat.Scramble;                //加扰
+            bufForDat.Scramble = freqModelDat.Scramble;                //加扰
                     
                            
-            if (systemInfoDat.BandWide > 1)
+            if (freqModelDat.BandWide > 1)
             {
-                systemInfoDat.BandWide = 0;
+                freqModelDat.BandWide = 0;
             }
-            bufForDat.BandWide = systemInfoDat.BandWide;             //带宽
+            bufForDat.BandWide = freqModelDat.BandWide;             //带宽
                     
-            if (systemInfoDat.PowerMode > 1)
+            if (freqModelDat.PowerMode > 1)
             {
-                systemInfoDat.PowerMode = 0;
+                freqModelDat.PowerMode = 0;
             }
-            bufForDat.PowerMode = systemInfoDat.PowerMode;              //发射功率
+            bufForDat.PowerMode = freqModelDat.PowerMode;              //发射功率
                     
             // Shift has three entries (0 none, 1 plus, 2 minus, as txFreqdata uses them); an
             // unknown value falls back to 1.
-            if (systemInfoDat.Shift > 2)
+            if (freqModelDat.Shift > 2)
             {
-                systemInfoDat.Shift = 1;
+                freqModelDat.Shift = 1;
             }
-            bufForDat.Shift = systemInfoDat.Shift;                      //收发频差
+            bufForDat.Shift = freqModelDat.Shift;                      //收发频差
                     
             // The busy-lock list has three entries, so 0 to 2 are kept.
-            if (systemInfoDat.Bclo > 2)
+            if (freqModelDat.Bclo > 2)
             {
-                systemInfoDat.Bclo = 0;
+                freqModelDat.Bclo = 0;
             }
-            bufForDat.Bclo = systemInfoDat.Bclo;                        //忙信道锁定
+            bufForDat.Bclo = freqModelDat.Bclo;                        //忙信道锁定
                     
-            if (systemInfoDat.Reverse > 1)
+            if (freqModelDat.Reverse > 1)
             {
-                systemInfoDat.Reverse = 0;
+                freqModelDat.Reverse = 0;
             }
-            bufForDat.Reverse = systemInfoDat.Reverse;                  //反频
+            bufForDat.Reverse = freqModelDat.Reverse;                  //反频
                     
             // The caller ID list has four entries; a larger value is clamped to the last one, not
             // reset to zero.
-            if (systemInfoDat.Pttidtype > 3)
+            if (freqModelDat.Pttidtype > 3)
             {
-                systemInfoDat.Pttidtype = 3;
+                freqModelDat.Pttidtype = 3;
             }
-            bufForDat.Pttidtype = systemInfoDat.Pttidtype;
+            bufForDat.Pttidtype = freqModelDat.Pttidtype;
 
-            if (systemInfoDat.SCANAdd > 1)
+            if (freqModelDat.SCANAdd > 1)
             {
-                systemInfoDat.SCANAdd = 0;
+                freqModelDat.SCANAdd = 0;
             }
-            bufForDat.ShiftFreq = systemInfoDat.ShiftFreq;              //收发频差带宽
-            bufForDat.SCANAdd = systemInfoDat.SCANAdd;
+            bufForDat.ShiftFreq = freqModelDat.ShiftFreq;              //收发频差带宽
+            bufForDat.SCANAdd = freqModelDat.SCANAdd;
             // Transmit frequency is derived from receive frequency and offset, so the user cannot
             // type it here.
             tB_TxFreq.Enabled = false;
@@ -197,7 +197,7 @@ namespace DISPLAY_CPS
                 // during loading are not copied back into the channel data.
                 return;
             }
-            systemInfoDat.RxFreq = tB_RxFreq.Text;
+            freqModelDat.RxFreq = tB_RxFreq.Text;
 
         }
 
@@ -207,7 +207,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.RxCtsDcs = cbB_RxPDCode.Text;
+            freqModelDat.RxCtsDcs = cbB_RxPDCode.Text;
         }
 
         private void cbB_TxPDCode_TextChanged(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.TxCtsDcs = cbB_TxPDCode.Text;
+            freqModelDat.TxCtsDcs = cbB_TxPDCode.Text;
         }
         private void cbB_Bandwidth_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -224,7 +224,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.BandWide = cbB_Bandwidth.SelectedIndex;
+            freqModelDat.BandWide = cbB_Bandwidth.SelectedIndex;
         }
 
         private void cbB_TxPower_SelectedIndexChanged(object sender, EventArgs e)
@@ -233,7 +233,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.PowerMode = cbB_TxPower.SelectedIndex;
+            freqModelDat.PowerMode = cbB_TxPower.SelectedIndex;
         }
 
         private void cbB_Shift_SelectedIndexChanged(object sender, EventArgs e)
@@ -242,7 +242,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.Shift = cbB_Shift.SelectedIndex;
+            freqModelDat.Shift = cbB_Shift.SelectedIndex;
             // Changing the shift direction recomputes the transmit frequency; the result is
             // discarded here and shown only by the Leave handler.
             txFreqdata();
@@ -254,7 +254,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.ShiftFreq = tB_ShiftFreq.Text;
+            freqModelDat.ShiftFreq = tB_ShiftFreq.Text;
         }
 
 
@@ -264,7 +264,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.Pttidtype = cbB_PTTID.SelectedIndex;
+            freqModelDat.Pttidtype = cbB_PTTID.SelectedIndex;
         }
 
         private void tB_TxFreq_TextChanged(object sender, EventArgs e)
@@ -273,7 +273,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.TxFreq = tB_TxFreq.Text;
+            freqModelDat.TxFreq = tB_TxFreq.Text;
         }
 
         private void cbB_BCLO_SelectedIndexChanged(object sender, EventArgs e)
@@ -282,7 +282,7 @@ namespace DISPLAY_CPS
             {
                 return;
             }
-            systemInfoDat.Bclo = cbB_BCLO.SelectedIndex;
+            freqModelDat.Bclo = cbB_BCLO.SelectedIndex;
         }
           
          private void cB_Reverse_CheckedChanged(object sender, EventArgs e)
@@ -293,11 +293,11 @@ namespace DISPLAY_CPS
              }
             if(cB_Reverse.Checked == false)
             {
-               systemInfoDat.Reverse= 0;
+               freqModelDat.Reverse= 0;
             }
             else
             {
-               systemInfoDat.Reverse = 1;
+               freqModelDat.Reverse = 1;
             }
         }
          private void cB_Compandor_CheckedChanged(object sender, EventArgs e)
@@ -308,11 +308,11 @@ namespace DISPLAY_CPS
              }
              if (cB_Compandor.Checked == false)
              {
-                 systemInfoDat.Compandor = 0;
+                 freqModelDat.Compandor = 0;
              }
              else
              {
-                 systemInfoDat.Compandor = 1;
+                 freqModelDat.Compandor = 1;
 
              }
         }
@@ -325,11 +325,11 @@ namespace DISPLAY_CPS
              }
              if(cB_Scramble.Checked == false)
              {
-                 systemInfoDat.Scramble = 0;
+                 freqModelDat.Scramble = 0;
              }
              else
              {
-                 systemInfoDat.Scramble = 1;
+                 freqModelDat.Scramble = 1;
              }
          }
 
@@ -341,11 +341,11 @@ namespace DISPLAY_CPS
             }
             if(cB_FreqHop.Checked==false)
             {
-                systemInfoDat.Frequencyhopping = 0;
+                freqModelDat.Frequencyhopping = 0;
             }
             else
             {
-                systemInfoDat.Frequencyhopping = 1;
+                freqModelDat.Frequencyhopping = 1;
             }
          }
 
@@ -391,24 +391,24 @@ namespace DISPLAY_CPS
          /// </summary>
          public void form_refresh(DataApplication data)
          {
-             systemInfoDat = data.dataFreqModel;
+             freqModelDat = data.dataFreqModel;
              loadData();
              loadData2();
          }
         
          private void loadData2()
          {
-             tB_TxFreq.Text = systemInfoDat.TxFreq;
-             tB_RxFreq.Text = systemInfoDat.RxFreq;
-             tB_ShiftFreq.Text = systemInfoDat.ShiftFreq;
-             cbB_Bandwidth.SelectedIndex = systemInfoDat.BandWide;
-             cbB_BCLO.SelectedIndex = systemInfoDat.Bclo;
-             cbB_PTTID.SelectedIndex = systemInfoDat.Pttidtype;
-             cbB_RxPDCode.Text = systemInfoDat.RxCtsDcs;
-             cbB_SCANAdd.SelectedIndex = systemInfoDat.SCANAdd;
-             cbB_Shift.SelectedIndex = systemInfoDat.Shift;
-             cbB_TxPDCode.Text = systemInfoDat.TxCtsDcs;
-             cbB_TxPower.SelectedIndex = systemInfoDat.PowerMode;
+             tB_TxFreq.Text = freqModelDat.TxFreq;
+             tB_RxFreq.Text = freqModelDat.RxFreq;
+             tB_ShiftFreq.Text = freqModelDat.ShiftFreq;
+             cbB_Bandwidth.SelectedIndex = freqModelDat.BandWide;
+             cbB_BCLO.SelectedIndex = freqModelDat.Bclo;
+             cbB_PTTID.SelectedIndex = freqModelDat.Pttidtype;
+             cbB_RxPDCode.Text = freqModelDat.RxCtsDcs;
+             cbB_SCANAdd.SelectedIndex = freqModelDat.SCANAdd;
+             cbB_Shift.SelectedIndex = freqModelDat.Shift;
+             cbB_TxPDCode.Text = freqModelDat.TxCtsDcs;
+             cbB_TxPower.SelectedIndex = freqModelDat.PowerMode;
 
 
          }
@@ -583,21 +583,21 @@ namespace DISPLAY_CPS
          /// </summary>
          private void saveData()
          {
-             systemInfoDat.BandWide = bufForDat.BandWide;
-             systemInfoDat.Bclo = bufForDat.Bclo;
-             systemInfoDat.Compandor = bufForDat.Compandor;
-             systemInfoDat.Frequencyhopping = bufForDat.Frequencyhopping;
-             systemInfoDat.PowerMode = bufForDat.PowerMode;
-             systemInfoDat.Pttidtype = bufForDat.Pttidtype;
-             systemInfoDat.Reverse = bufForDat.Reverse;
-             systemInfoDat.RxCtsDcs = bufForDat.RxCtsDcs;
-             systemInfoDat.RxFreq = bufForDat.RxFreq;
-             systemInfoDat.SCANAdd = bufForDat.SCANAdd;
-             systemInfoDat.Scramble = bufForDat.Scramble;
-             systemInfoDat.Shift = bufForDat.Shift;
-             systemInfoDat.ShiftFreq = bufForDat.ShiftFreq;
-             systemInfoDat.TxCtsDcs = bufForDat.TxCtsDcs;
-             systemInfoDat.TxFreq = bufForDat.TxFreq;
+             freqModelDat.BandWide = bufForDat.BandWide;
+             freqModelDat.Bclo = bufForDat.Bclo;
+             freqModelDat.Compandor = bufForDat.Compandor;
+             freqModelDat.Frequencyhopping = bufForDat.Frequencyhopping;
+             freqModelDat.PowerMode = bufForDat.PowerMode;
+             freqModelDat.Pttidtype = bufForDat.Pttidtype;
+             freqModelDat.Reverse = bufForDat.Reverse;
+             freqModelDat.RxCtsDcs = bufForDat.RxCtsDcs;
+             freqModelDat.RxFreq = bufForDat.RxFreq;
+             freqModelDat.SCANAdd = bufForDat.SCANAdd;
+             freqModelDat.Scramble = bufForDat.Scramble;
+             freqModelDat.Shift = bufForDat.Shift;
+             freqModelDat.ShiftFreq = bufForDat.ShiftFreq;
+             freqModelDat.TxCtsDcs = bufForDat.TxCtsDcs;
+             freqModelDat.TxFreq = bufForDat.TxFreq;
          }
 
          /// <summary>
@@ -882,7 +882,7 @@ namespace DISPLAY_CPS
              {
                  return;
              }
-             systemInfoDat.RxCtsDcs = cbB_RxPDCode.Text;
+             freqModelDat.RxCtsDcs = cbB_RxPDCode.Text;
          }
 
          private void cbB_TxPDCode_SelectedIndexChanged(object sender, EventArgs e)
@@ -891,7 +891,7 @@ namespace DISPLAY_CPS
              {
                  return;
              }
-             systemInfoDat.TxCtsDcs = cbB_TxPDCode.Text;
+             freqModelDat.TxCtsDcs = cbB_TxPDCode.Text;
          }
 
          private void cbB_SCANAdd_SelectedIndexChanged(object sender, EventArgs e)
@@ -901,7 +901,7 @@ namespace DISPLAY_CPS
                  return;
              }
             
-             systemInfoDat.SCANAdd = cbB_SCANAdd.SelectedIndex;
+             freqModelDat.SCANAdd = cbB_SCANAdd.SelectedIndex;
          }
 
          /// <summary>
@@ -918,19 +918,19 @@ namespace DISPLAY_CPS
              {
                  // Both parse calls throw on empty text; the catch turns that into an empty
                  // result.
-                 double Fn = double.Parse(systemInfoDat.RxFreq);
-                 double Fn1 = double.Parse(systemInfoDat.ShiftFreq);
+                 double Fn = double.Parse(freqModelDat.RxFreq);
+                 double Fn1 = double.Parse(freqModelDat.ShiftFreq);
                  double Fn2 = 0;
 
-                 if (systemInfoDat.Shift == 1)
+                 if (freqModelDat.Shift == 1)
                  {
                      Fn2 = Fn + Fn1;
                  }
-                 else if(systemInfoDat.Shift == 2)
+                 else if(freqModelDat.Shift == 2)
                  {
                      Fn2 = Fn - Fn1;
                  }
-                 else if (systemInfoDat.Shift == 0)
+                 else if (freqModelDat.Shift == 0)
                  {
                      Fn2 = Fn;
                  }
@@ -963,11 +963,11 @@ namespace DISPLAY_CPS
              }
                 if (cB_ScanAdd.Checked == false)
                 {
-                    systemInfoDat.SCANAdd = 0;
+                    freqModelDat.SCANAdd = 0;
                 }
                 else
                 {
-                    systemInfoDat.SCANAdd = 1;
+                    freqModelDat.SCANAdd = 1;
 
                 }
          }

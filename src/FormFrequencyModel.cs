@@ -542,13 +542,13 @@ namespace DISPLAY_CPS
                      double theF = Math.Round(double.Parse(temp) * 100000);
                      if (theF % 625 != 0 && theF % 500 != 0)
                      {
-                         short num1 = (short)(theF % 625);
-                         short num2 = (short)(theF % 500);
+                         short i_625 = (short)(theF % 625);
+                         short i_500 = (short)(theF % 500);
                          short unit = 0;
                          // Chooses the step that leaves the smaller remainder, then rounds down to
                          // it. Example: 400.003 gives 40000300, remainder 300 for both, so 500 is
                          // used; 80000 steps give 400, padded to "400.00000".
-                         if (num1 < num2)
+                         if (i_625 < i_500)
                              unit = 625;
                          else
                              unit = 500;
@@ -698,10 +698,10 @@ namespace DISPLAY_CPS
                  double theF = Math.Round(double.Parse(temp) * 100000);
                  if (theF % 625 != 0 && theF % 500 != 0)
                  {
-                     short num1 = (short)(theF % 625);
-                     short num2 = (short)(theF % 500);
+                     short i_625 = (short)(theF % 625);
+                     short i_500 = (short)(theF % 500);
                      short unit = 0;
-                     if (num1 < num2)
+                     if (i_625 < i_500)
                          unit = 625;
                      else
                          unit = 500;
@@ -847,10 +847,10 @@ namespace DISPLAY_CPS
                  double theF = double.Parse(temp) * 100000;
                  if (theF % 625 != 0 && theF % 500 != 0)
                  {
-                     short num1 = (short)(theF % 625);
-                     short num2 = (short)(theF % 500);
+                     short i_625 = (short)(theF % 625);
+                     short i_500 = (short)(theF % 500);
                      short unit = 0;
-                     if (num1 < num2)
+                     if (i_625 < i_500)
                          unit = 625;
                      else
                          unit = 500;

@@ -1612,37 +1612,37 @@ namespace DISPLAY_CPS.Data
                                                     data[0x34 + addr],data[0x35 + addr],data[0x36 + addr],data[0x37 + addr]};
             // i starts at 56 (0x38) and rises by 8 for each entry, matching the 0x38 + 8k offsets
             // that loadDTMFData1 writes.
-            byte[] version1 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode1 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version2 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode2 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version3 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode3 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version4 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode4 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version5 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode5 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version6 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode6 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version7 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode7 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version8 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode8 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version9 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode9 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version10 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode10 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version11 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode11 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version12 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode12 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version13 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode13 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version14 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode14 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version15 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode15 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
-            byte[] version16 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
+            byte[] storageCode16 = new byte[] { data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr], 
                                           data[i++ + addr], data[i++ + addr], data[i++ + addr], data[i++ + addr]};
 
             bufForData.dataDtmf.SpeedSendDtmf = data[0 + addr];
@@ -1658,22 +1658,22 @@ namespace DISPLAY_CPS.Data
             bufForData.dataDtmf.OffLineWord = explainDTMFWordData(offline);
             bufForData.dataDtmf.RemoteKillWord = explainDTMFWordData(kill);
 
-            bufForData.dataDtmf.Storage1 = explainStorageData(storage[0], version1);
-            bufForData.dataDtmf.Storage2 = explainStorageData(storage[1], version2);
-            bufForData.dataDtmf.Storage3 = explainStorageData(storage[2], version3);
-            bufForData.dataDtmf.Storage4 = explainStorageData(storage[3], version4);
-            bufForData.dataDtmf.Storage5 = explainStorageData(storage[4], version5);
-            bufForData.dataDtmf.Storage6 = explainStorageData(storage[5], version6);
-            bufForData.dataDtmf.Storage7 = explainStorageData(storage[6], version7);
-            bufForData.dataDtmf.Storage8 = explainStorageData(storage[7], version8);
-            bufForData.dataDtmf.Storage9 = explainStorageData(storage[8], version9);
-            bufForData.dataDtmf.Storage10 = explainStorageData(storage[9], version10);
-            bufForData.dataDtmf.Storage11 = explainStorageData(storage[10], version11);
-            bufForData.dataDtmf.Storage12 = explainStorageData(storage[11], version12);
-            bufForData.dataDtmf.Storage13 = explainStorageData(storage[12], version13);
-            bufForData.dataDtmf.Storage14 = explainStorageData(storage[13], version14);
-            bufForData.dataDtmf.Storage15 = explainStorageData(storage[14], version15);
-            bufForData.dataDtmf.Storage16 = explainStorageData(storage[15], version16);
+            bufForData.dataDtmf.Storage1 = explainStorageData(storage[0], storageCode1);
+            bufForData.dataDtmf.Storage2 = explainStorageData(storage[1], storageCode2);
+            bufForData.dataDtmf.Storage3 = explainStorageData(storage[2], storageCode3);
+            bufForData.dataDtmf.Storage4 = explainStorageData(storage[3], storageCode4);
+            bufForData.dataDtmf.Storage5 = explainStorageData(storage[4], storageCode5);
+            bufForData.dataDtmf.Storage6 = explainStorageData(storage[5], storageCode6);
+            bufForData.dataDtmf.Storage7 = explainStorageData(storage[6], storageCode7);
+            bufForData.dataDtmf.Storage8 = explainStorageData(storage[7], storageCode8);
+            bufForData.dataDtmf.Storage9 = explainStorageData(storage[8], storageCode9);
+            bufForData.dataDtmf.Storage10 = explainStorageData(storage[9], storageCode10);
+            bufForData.dataDtmf.Storage11 = explainStorageData(storage[10], storageCode11);
+            bufForData.dataDtmf.Storage12 = explainStorageData(storage[11], storageCode12);
+            bufForData.dataDtmf.Storage13 = explainStorageData(storage[12], storageCode13);
+            bufForData.dataDtmf.Storage14 = explainStorageData(storage[13], storageCode14);
+            bufForData.dataDtmf.Storage15 = explainStorageData(storage[14], storageCode15);
+            bufForData.dataDtmf.Storage16 = explainStorageData(storage[15], storageCode16);
         }
 
         // 对5个字节的dtmf数据转换为对应的8个dtmf字符

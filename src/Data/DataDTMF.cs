@@ -37,8 +37,7 @@ namespace DISPLAY_CPS.Data
 
 
         /// <summary>
-        /// Separator code index; it has no summary comment of its own, unlike the other DTMF
-        /// options.
+        /// Separator code index.
         /// </summary>
         public int SpaceCode
         {

@@ -2324,7 +2324,7 @@ namespace DISPLAY_CPS.Data
         }
 
         /// <summary>
-        /// This method is not called in the shown code.
+        /// This method is not called.
         /// </summary>
         private byte[] stwDTMFWord(byte[] buf)
         {

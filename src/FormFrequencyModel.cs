@@ -424,7 +424,7 @@ namespace DISPLAY_CPS
                  return;
              }
 
-             string temp = Convert.ToString(tB_RxFreq.Text);
+             string temp = tB_RxFreq.Text;
              bool decPointTag = false;
              bool fitTag = false;
 
@@ -612,7 +612,7 @@ namespace DISPLAY_CPS
                  return;
              }
 
-             string temp = Convert.ToString(tB_ShiftFreq.Text);
+             string temp = tB_ShiftFreq.Text;
              bool decPointTag = false;
              bool fitTag = false;
 
@@ -741,7 +741,7 @@ namespace DISPLAY_CPS
                  return;
              }
 
-             string temp = Convert.ToString(tB_TxFreq.Text);
+             string temp = tB_TxFreq.Text;
              bool decPointTag = false;
              bool fitTag = false;
 

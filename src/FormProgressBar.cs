@@ -94,7 +94,7 @@ namespace DISPLAY_CPS
         {
             if (wf != null)
             {
-                progressBar1.Value = Math.Min((int)wf.totel, progressBar1.Maximum);
+                progressBar1.Value = Math.Min(wf.totel, progressBar1.Maximum);
             }
         }
 
